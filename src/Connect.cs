@@ -5,7 +5,9 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 
 using Android.Runtime;
+using AndroidX.Activity;
 using Java.Lang;
+using Microsoft.Maui.ApplicationModel;
 using Object = Java.Lang.Object;
 using Exception = System.Exception;
 
@@ -27,12 +29,12 @@ namespace EvvoRix
 
             if (options.LogListener != null)
             {
-                opts.LogListener = new LogListener(options.LogListener);
+                opts.LogListener = new LogListenerAdapter(options.LogListener);
             }
 
             if (options.TokenHandler != null)
             {
-                opts.TokenHandler = new TokenHandler(options.TokenHandler);
+                opts.TokenHandler = new TokenHandlerAdapter(options.TokenHandler);
             }
 
             if (options.Extra != null)
@@ -81,7 +83,8 @@ namespace EvvoRix
         public async Task<bool> RequestUserConsentAsync(CancellationToken cancellationToken = default)
         {
             var tcs = new TaskCompletionSource<bool>();
-            var cf = EvvoRix.Android.Connect.Instance.RequestUserConsentAsync();
+            var activity = Platform.CurrentActivity as ComponentActivity;
+            var cf = EvvoRix.Android.Connect.Instance.RequestUserConsentAsync(activity, activity?.ActivityResultRegistry);
 
             cf.WhenComplete(new BiConsumer<Java.Lang.Boolean, Throwable>((res, err) =>
             {
@@ -110,7 +113,8 @@ namespace EvvoRix
         {
             var tcs = new TaskCompletionSource<bool>();
             var aservice = new EvvoRix.Android.StreamingService(service);
-            var cf = EvvoRix.Android.Connect.Instance.LinkServiceAsync(aservice);
+            var activity = Platform.CurrentActivity as ComponentActivity;
+            var cf = EvvoRix.Android.Connect.Instance.LinkServiceAsync(aservice, activity, activity?.ActivityResultRegistry);
 
             cf.WhenComplete(new BiConsumer<Java.Lang.Boolean, Throwable>((res, err) =>
             {
@@ -141,7 +145,8 @@ namespace EvvoRix
         {
             var tcs = new TaskCompletionSource<StreamingService>();
             var aservice = new EvvoRix.Android.StreamingService(service);
-            var cf = EvvoRix.Android.Connect.Instance.ManageLinkedServiceAsync(aservice);
+            var activity = Platform.CurrentActivity as ComponentActivity;
+            var cf = EvvoRix.Android.Connect.Instance.ManageLinkedServiceAsync(aservice, activity, activity?.ActivityResultRegistry);
 
             cf.WhenComplete(new BiConsumer<Java.Lang.Void, Throwable>((res, err) =>
             {

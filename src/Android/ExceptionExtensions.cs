@@ -16,7 +16,7 @@ internal static class ExceptionExtensions
     /// Null in gives null out; a non-null throwable always yields a non-null exception.
     /// </summary>
     [return: NotNullIfNotNull(nameof(throwable))]
-    internal static Exception? Convert(Java.Lang.Throwable? throwable, object? partialResult = null)
+    internal static Exception? Convert(this Java.Lang.Throwable? throwable, object? partialResult = null)
     {
         if (throwable is null)
         {
@@ -41,24 +41,24 @@ internal static class ExceptionExtensions
             // the same code, message and info, and codes not listed fall through to the unknown
             // exception.
             return
-                (Error)genericException.Code.Value! switch
+                (EvvoRix.Error)genericException.Code.Value! switch
                 {
-                    EvvoRix.Error.UserConsentRequired => new UserConsentRequiredException((Error)genericException.Code.Value!, message, userInfo),
-                    EvvoRix.Error.InvalidViewContext => new InvalidViewContextException((Error)genericException.Code.Value!, message, userInfo),
-                    EvvoRix.Error.SDKVersionNotSupported => new SDKVersionNotSupportedException((Error)genericException.Code.Value!, message, userInfo),
-                    EvvoRix.Error.SystemMaintenance => new SystemMaintenanceException((Error)genericException.Code.Value!, message, userInfo),
-                    EvvoRix.Error.NetworkRequestFailed => new NetworkRequestFailedException((Error)genericException.Code.Value!, message, userInfo),
-                    EvvoRix.Error.OperationCanceled => new OperationCanceledException((Error)genericException.Code.Value!, message, userInfo),
-                    EvvoRix.Error.InvalidArgument => new InvalidArgumentException((Error)genericException.Code.Value!, message, userInfo),
-                    EvvoRix.Error.ServiceFetchingFailed => new ServiceFetchingFailedException((Error)genericException.Code.Value!, message, userInfo),
-                    EvvoRix.Error.ServiceLinkingFailed => new ServiceLinkingFailedException((Error)genericException.Code.Value!, message, userInfo),
-                    EvvoRix.Error.ServiceUnsupported => new ServiceUnsupportedException((Error)genericException.Code.Value!, message, userInfo),
-                    EvvoRix.Error.ServiceTemporarilyUnavailable => new ServiceTemporarilyUnavailableException((Error)genericException.Code.Value!, message, userInfo),
-                    EvvoRix.Error.ServiceLoginFailed => new ServiceLoginFailedException((Error)genericException.Code.Value!, message, userInfo),
-                    EvvoRix.Error.ServiceProfileNotFound => new ServiceProfileNotFoundException((Error)genericException.Code.Value!, message, userInfo),
-                    EvvoRix.Error.ServiceProfilePinMismatch => new ServiceProfilePinMismatchException((Error)genericException.Code.Value!, message, userInfo),
-                    EvvoRix.Error.ServiceContentNotFound => new ServiceContentNotFoundException((Error)genericException.Code.Value!, message, userInfo),
-                    _ => new UnknownException((Error)genericException.Code.Value!, message, userInfo),
+                    EvvoRix.Error.UserConsentRequired => new UserConsentRequiredException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
+                    EvvoRix.Error.InvalidViewContext => new InvalidViewContextException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
+                    EvvoRix.Error.SDKVersionNotSupported => new SDKVersionNotSupportedException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
+                    EvvoRix.Error.SystemMaintenance => new SystemMaintenanceException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
+                    EvvoRix.Error.NetworkRequestFailed => new NetworkRequestFailedException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
+                    EvvoRix.Error.OperationCanceled => new OperationCanceledException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
+                    EvvoRix.Error.InvalidArgument => new InvalidArgumentException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
+                    EvvoRix.Error.ServiceFetchingFailed => new ServiceFetchingFailedException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
+                    EvvoRix.Error.ServiceLinkingFailed => new ServiceLinkingFailedException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
+                    EvvoRix.Error.ServiceUnsupported => new ServiceUnsupportedException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
+                    EvvoRix.Error.ServiceTemporarilyUnavailable => new ServiceTemporarilyUnavailableException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
+                    EvvoRix.Error.ServiceLoginFailed => new ServiceLoginFailedException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
+                    EvvoRix.Error.ServiceProfileNotFound => new ServiceProfileNotFoundException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
+                    EvvoRix.Error.ServiceProfilePinMismatch => new ServiceProfilePinMismatchException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
+                    EvvoRix.Error.ServiceContentNotFound => new ServiceContentNotFoundException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
+                    _ => new UnknownException((EvvoRix.Error)genericException.Code.Value!, message, userInfo),
                 };
         }
 

@@ -2,7 +2,6 @@ using Android.Content;
 using Android.Runtime;
 using Java.Interop;
 using Java.Lang;
-using Java.Net;
 using Java.Util;
 using System;
 using Exception = Java.Lang.Exception;

@@ -1,8 +1,6 @@
 using Android.Runtime;
-using Android.Views;
 using Java.Interop;
 using Java.Lang;
-using Java.Net;
 using System;
 using System.Collections.Generic;
 using Exception = Java.Lang.Exception;
