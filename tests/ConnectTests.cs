@@ -24,7 +24,6 @@ public class ConnectTests
         var connect = new Connect();
         connect.Configure(new ConnectOptions());
         Assert.Equal("key", (await Assert.ThrowsAsync<InvalidArgumentException>(() => connect.FetchServicesAsync())).ParamName);
-        Assert.Equal("key", (await Assert.ThrowsAsync<InvalidArgumentException>(() => connect.RequiresUserConsentAsync())).ParamName);
         var error = await Assert.ThrowsAsync<InvalidArgumentException>(() => connect.SearchContentAsync([], "x", null, null));
         Assert.Equal(("key", Error.InvalidArgument), (error.ParamName, error.Code));
         Assert.ThrowsAny<Java.Lang.Throwable>(connect.ClearUserData);

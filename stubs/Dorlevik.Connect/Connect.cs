@@ -261,7 +261,7 @@ internal static class Sdk
         {
             RequireConsent();
             var answering = new List<(JavaRecord Service, string Id)>();
-            foreach (JavaRecord service in services?.Items ?? [])
+            foreach (var service in (services?.Items ?? []).Cast<JavaRecord>())
             {
                 string id = (string)service["id"]!;
                 lock (gate)
@@ -278,7 +278,7 @@ internal static class Sdk
                 var error = Error("ServiceLinkingFailed", $"Content of {id} could not be fetched.", ("serviceMessage", why)).Throwable;
                 Vm.Call(onServiceError!, $"onServiceError.({Service}Ljava/lang/Throwable;)V", service, error);
             }
-            foreach (JavaRecord category in categories?.Items ?? [])
+            foreach (var category in (categories?.Items ?? []).Cast<JavaRecord>())
             {
                 ThrowIfCancelled(future);
                 var answered = List([]);
@@ -305,7 +305,7 @@ internal static class Sdk
             RequireConsent();
             if (string.IsNullOrEmpty(searchPhrase))
                 throw Error("InvalidArgument", "A search phrase is required.", ("paramName", "searchPhrase"));
-            foreach (JavaRecord service in services?.Items ?? [])
+            foreach (var service in (services?.Items ?? []).Cast<JavaRecord>())
             {
                 ThrowIfCancelled(future);
                 string id = (string)service["id"]!;
