@@ -126,9 +126,7 @@ public sealed unsafe class JniStaticMethods
 
     internal JniStaticMethods(JniPeerMembers members) => this.members = members;
 
-    public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) => members.Invoke(null, encodedMember, parameters);
     public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => new(Vm.NewRef(members.Invoke(null, encodedMember, parameters)));
-    public int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters) => (int)members.Invoke(null, encodedMember, parameters)!;
 }
 
 public sealed class JniStaticFields

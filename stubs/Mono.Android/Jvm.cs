@@ -110,10 +110,9 @@ public sealed class JavaRecord(JavaClass javaClass, string[] fields) : JavaObjec
     }
 }
 
-public sealed class JavaEnum(JavaClass javaClass, string name, int ordinal, int value) : JavaObject(javaClass)
+public sealed class JavaEnum(JavaClass javaClass, string name, int value) : JavaObject(javaClass)
 {
     public string Name { get; } = name;
-    public int Ordinal { get; } = ordinal;
     public int Value { get; } = value;
     public override string ToString() => Name;
 }

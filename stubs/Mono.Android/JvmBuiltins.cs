@@ -147,7 +147,7 @@ public static partial class Vm
     public static JavaClass EnumClass(string name, params (string Name, int Value)[] constants)
     {
         var cls = new JavaClass(name, FindClass("java/lang/Enum"));
-        var values = constants.Select((c, i) => new JavaEnum(cls, c.Name, i, c.Value)).ToArray();
+        var values = constants.Select(c => new JavaEnum(cls, c.Name, c.Value)).ToArray();
         foreach (var value in values)
             cls.StaticFields[$"{value.Name}.L{name};"] = value;
         cls.Static($"values.()[L{name};", (_, _) => values.Cast<object?>().ToArray());
@@ -203,8 +203,6 @@ internal static class Builtins
             .Method("hashCode.()I", (self, _) => RuntimeHelpers.GetHashCode(self!));
         Class("java/lang/Class", "java/lang/Object");
         Class("java/lang/Enum", "java/lang/Object")
-            .Method("name.()Ljava/lang/String;", (self, _) => ((JavaEnum)self!).Name)
-            .Method("ordinal.()I", (self, _) => ((JavaEnum)self!).Ordinal)
             .Method("toString.()Ljava/lang/String;", (self, _) => ((JavaEnum)self!).Name);
 
         // Strings and boxes are their .NET values; they compare by value.
@@ -243,13 +241,9 @@ internal static class Builtins
         Class("java/util/ArrayList", "java/lang/Object", c => new JavaList(c))
             .Implements("java/util/List")
             .Method("size.()I", (self, _) => ((JavaList)self!).Items.Count)
-            .Method("get.(I)Ljava/lang/Object;", (self, args) => ((JavaList)self!).Items[(int)args[0]!])
-            .Method("add.(Ljava/lang/Object;)Z", (self, args) => { ((JavaList)self!).Items.Add(args[0]); return true; });
+            .Method("get.(I)Ljava/lang/Object;", (self, args) => ((JavaList)self!).Items[(int)args[0]!]);
         Class("kotlin/enums/EnumEntriesList", "java/util/ArrayList").Implements("kotlin/enums/EnumEntries");
-        Class("java/util/HashMap", "java/lang/Object", c => new JavaMap(c))
-            .Implements("java/util/Map")
-            .Method("get.(Ljava/lang/Object;)Ljava/lang/Object;", (self, args) => ((JavaMap)self!).Items.GetValueOrDefault(args[0]!))
-            .Method("put.(Ljava/lang/Object;Ljava/lang/Object;)Ljava/lang/Object;", (self, args) => ((JavaMap)self!).Items[args[0]!] = args[1]);
+        Class("java/util/HashMap", "java/lang/Object", c => new JavaMap(c)).Implements("java/util/Map");
 
         Class("java/util/concurrent/CompletableFuture", "java/lang/Object", c => new JavaFuture(c))
             .Method("whenComplete.(Ljava/util/function/BiConsumer;)Ljava/util/concurrent/CompletableFuture;", (self, args) => ((JavaFuture)self!).WhenComplete(args[0]!))
@@ -270,11 +264,10 @@ internal static class Builtins
             .Method("writeString.(Ljava/lang/String;)V", (self, args) => ((JavaParcel)self!).Write(args[0]))
             .Method("writeLong.(J)V", (self, args) => ((JavaParcel)self!).Write(args[0]))
             .Method("writeInt.(I)V", (self, args) => ((JavaParcel)self!).Write(args[0]))
-            .Method("writeValue.(Ljava/lang/Object;)V", (self, args) => ((JavaParcel)self!).Write(args[0]))
             .Method("readString.()Ljava/lang/String;", (self, _) => (string?)((JavaParcel)self!).Read())
             .Method("readLong.()J", (self, _) => ((JavaParcel)self!).Read() as long? ?? 0L)
-            .Method("readInt.()I", (self, _) => ((JavaParcel)self!).Read() as int? ?? 0)
-            .Method("readValue.(Ljava/lang/ClassLoader;)Ljava/lang/Object;", (self, _) => ((JavaParcel)self!).Read());
+            .Method("readInt.()I", (self, _) => ((JavaParcel)self!).Read() as int? ?? 0);
+
         Class("android/os/Bundle", "java/lang/Object");
 
         Class("android/content/Context", "java/lang/Object");
