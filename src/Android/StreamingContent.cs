@@ -38,33 +38,20 @@ public sealed class StreamingContent : Java.Lang.Object, IParcelable {
 	}
 	
 	/// <summary>
-	/// Copies the record field by field, and each assignment goes through that property's setter
-	/// and its Java call. The Java setters are called in the order written here.
+	/// Hands the record's values, field by field, to the eighteen-value constructor, which creates
+	/// the Java object with all of them, since the Java class has no constructor without arguments.
 	/// </summary>
 	internal StreamingContent (EvvoRix.StreamingContent content)
+		: this (Convert (content.Type), content.Name, content.Title, content.Overview, content.Duration,
+			// A missing air date becomes a null Instant rather than a default date, and HandleOf later
+			// passes it as a zero handle.
+			content.AirDate.HasValue ? content.AirDate.Value.ToJavaInstant () : null,
+			content.SmallThumbnailUrl, content.LargeThumbnailUrl, content.ItemId, content.Series, content.Season, content.Episode,
+			content.ReleaseYear, content.ContentRating, content.WatchNowUrl, content.TmdbId, content.TmdbSeriesId,
+			// ToArray copies the path, so the constructor converts a copy and not the record's own
+			// collection.
+			content.Path.ToArray ())
 	{
-		Type = Convert (content.Type);
-		Name = content.Name;
-		Title = content.Title;
-		Overview = content.Overview;
-		Duration = content.Duration;
-		// A missing air date becomes a null Instant rather than a default date, and HandleOf later
-		// passes it as a zero handle.
-		AirDate = content.AirDate.HasValue ? content.AirDate.Value.ToJavaInstant () : null;
-		SmallThumbnailUrl = content.SmallThumbnailUrl;
-		LargeThumbnailUrl = content.LargeThumbnailUrl;
-		ItemID = content.ItemId;
-		Series = content.Series;
-		Season = content.Season;
-		Episode = content.Episode;
-		ReleaseYear = content.ReleaseYear;
-		ContentRating = content.ContentRating;
-		WatchNowUrl = content.WatchNowUrl;
-		TmdbID = content.TmdbId;
-		TmdbSeriesID = content.TmdbSeriesId;
-		// ToArray copies the path, so the Path setter converts a copy and not the record's own
-		// collection.
-		Path = content.Path.ToArray ();
 	}
 
 	/// <summary>

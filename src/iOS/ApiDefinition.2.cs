@@ -6,18 +6,6 @@ using AVKit;
 
 namespace EvvoRix.iOS
 {
-	// @protocol YCSLogDelegate <NSObject>
-	[BaseType (typeof(NSObject), Name = "_TtP20EvvoRix_iOS14YCSLogDelegate_")]
-	[Protocol]
-	[Model]
-	[DisableDefaultCtor]
-	interface YCSLogDelegate
-	{
-		// -(void)log:(enum YCSLogLevel)level message:(NSString * _Nonnull)message;
-		[Export ("log:message:")]
-		void Message (YCSLogLevel level, string message);
-	}
-
 	// @interface YCSOperationCanceledException : NSException
 	[BaseType (typeof(NSException))]
 	interface YCSOperationCanceledException

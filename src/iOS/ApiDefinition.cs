@@ -46,7 +46,9 @@ namespace EvvoRix.iOS
 
 	interface IYCSLogDelegate { }
 
-	[Protocol(Name = "YCSLogDelegate")]
+	// @protocol YCSLogDelegate <NSObject>
+	[BaseType(typeof(NSObject))]
+	[Protocol(Name = "YCSLogDelegate"), Model]
 	interface YCSLogDelegate
 	{
 		// @required -(void)log:(YCSLogLevel)level message:(NSString * _Nonnull)message;

@@ -5,28 +5,6 @@ using ObjCRuntime;
 using UIKit;
 
 namespace EvvoRix.iOS {
-	// @interface YCSFetchContentCategoryResult : NSObject
-	[BaseType (typeof(NSObject), Name = "_TtC17EvvoRix30YCSFetchContentCategoryResult")]
-	[DisableDefaultCtor]
-	interface YCSFetchContentCategoryResult
-	{
-		// @property (retain) YCSStreamingCategory * _Nonnull category;
-		[Export ("category", ArgumentSemantic.Retain)]
-		YCSStreamingCategory Category { get; }
-
-		// @property (copy) NSArray<YCSStreamingContent *> * _Nonnull content;
-		[Export ("content", ArgumentSemantic.Copy)]
-		YCSStreamingContent[] Content { get; }
-
-		// @property (assign) BOOL hasMoreContent;
-		[Export ("hasMoreContent")]
-		bool HasMoreContent { get; }
-
-		// @property (retain) NSString * _Nonnull nextPageToken;
-		[Export ("nextPageToken", ArgumentSemantic.Retain)]
-		string NextPageToken { get; }
-	}
-
 	// @interface YCSHistoryInsertData : NSObject
 	[BaseType (typeof(NSObject), Name = "_TtC17EvvoRix22YCSHistoryInsertData")]
 	[DisableDefaultCtor]
@@ -61,24 +39,6 @@ namespace EvvoRix.iOS {
 		// @property (retain) NSString * _Nullable newRefreshToken;
 		[NullAllowed, Export ("newRefreshToken", ArgumentSemantic.Retain)]
 		string NewRefreshToken { get; }
-	}
-
-	// @interface YCSSearchContentServiceResult : NSObject
-	[BaseType (typeof(NSObject), Name = "_TtC17EvvoRix31YCSSearchContentServiceResult")]
-	[DisableDefaultCtor]
-	interface YCSSearchContentServiceResult
-	{
-		// @property (retain) YCSStreamingService * _Nonnull serviceInfo;
-		[Export ("serviceInfo", ArgumentSemantic.Retain)]
-		YCSStreamingService ServiceInfo { get; }
-
-		// @property (retain) YCSStreamingContent * _Nonnull content;
-		[Export ("content", ArgumentSemantic.Retain)]
-		YCSStreamingContent Content { get; }
-
-		// @property (assign) BOOL serviceNeedsRenew;
-		[Export ("serviceNeedsRenew")]
-		bool ServiceNeedsRenew { get; }
 	}
 
 	// typedef void (^YCSRenewTokensCompletionHandler)(NSString * _Nullable, NSString * _Nullable);

@@ -67,8 +67,10 @@ internal static class Classes
         Vm.DataClass(P + "FetchContentCategoryServiceResult", ("service", $"L{P}StreamingService;"), ("content", "Ljava/util/List;"));
         Vm.DataClass(P + "FetchContentCategoryResult", ("category", $"L{P}StreamingCategory;"), ("services", "Ljava/util/List;"));
         Vm.DataClass(P + "SearchContentServiceResult", ("service", $"L{P}StreamingService;"), ("content", "Ljava/util/List;"));
+        // Every ConnectOptions value defaults to null, so only it also has a constructor without arguments.
         Vm.DataClass(P + "ConnectOptions", ("key", Str), ("logLevel", $"L{P}LogLevel;"), ("logListener", $"L{P}LogListener;"),
-            ("tokenHandler", $"L{P}TokenHandler;"), ("accessToken", Str), ("refreshToken", Str), ("extra", "Ljava/util/Map;"));
+            ("tokenHandler", $"L{P}TokenHandler;"), ("accessToken", Str), ("refreshToken", Str), ("extra", "Ljava/util/Map;"))
+            .Method("<init>.()V", (_, _) => null);
 
         var content = Vm.DataClass(P + "StreamingContent", ContentFields);
         content.Implements("android/os/Parcelable");

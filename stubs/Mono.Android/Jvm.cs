@@ -55,6 +55,9 @@ public class JavaClass(string name, JavaClass? super, bool isInterface = false)
 
     public JavaMethod? FindMethod(string id)
     {
+        // A class has only the constructors it declares; its other methods are inherited.
+        if (id.StartsWith("<init>.", StringComparison.Ordinal))
+            return Methods.GetValueOrDefault(id);
         for (var c = this; c != null; c = c.Super)
         {
             if (c.Methods.TryGetValue(id, out var m))
@@ -236,6 +239,7 @@ public static partial class Vm
             while (baseType.GetCustomAttribute<RegisterAttribute>(false) == null)
                 baseType = baseType.BaseType!;
             var acw = new JavaClass(name, ClassForManagedType(baseType));
+            acw.Methods["<init>.()V"] = (self, args) => Invoke(acw.Super!, self, "<init>.()V", args);
             foreach (var iface in type.GetInterfaces())
             {
                 var javaName = iface.GetCustomAttribute<RegisterAttribute>(false)?.Name;

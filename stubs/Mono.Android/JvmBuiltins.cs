@@ -111,12 +111,6 @@ public static partial class Vm
         string[] names = fields.Select(f => f.Name).ToArray();
         var cls = new JavaClass(name, FindClass("java/lang/Object")) { Allocate = c => new JavaRecord(c, names) };
         string all = string.Concat(fields.Select(f => f.Type));
-        cls.Method("<init>.()V", (self, _) =>
-        {
-            for (int i = 0; i < fields.Length; i++)
-                ((JavaRecord)self!).Values[i] = Default(fields[i].Type);
-            return null;
-        });
         cls.Method($"<init>.({all})V", (self, args) => { args.CopyTo(((JavaRecord)self!).Values, 0); return null; });
         cls.Method($"copy.({all})L{name};", (_, args) =>
         {
@@ -162,15 +156,6 @@ public static partial class Vm
         cls.Method("getValue.()I", (self, _) => ((JavaEnum)self!).Value);
         return Define(cls);
     }
-
-    public static object? Default(string type) => type switch
-    {
-        "Z" => false,
-        "I" => 0,
-        "J" => 0L,
-        "D" => 0d,
-        _ => null,
-    };
 }
 
 internal static class Builtins
@@ -270,9 +255,10 @@ internal static class Builtins
 
         Class("android/os/Bundle", "java/lang/Object");
 
-        Class("android/content/Context", "java/lang/Object");
-        Class("android/app/Activity", "android/content/Context");
-        Class("androidx/activity/result/ActivityResultRegistry", "java/lang/Object");
+        JavaMethod noArguments = (_, _) => null;
+        Class("android/content/Context", "java/lang/Object").Method("<init>.()V", noArguments);
+        Class("android/app/Activity", "android/content/Context").Method("<init>.()V", noArguments);
+        Class("androidx/activity/result/ActivityResultRegistry", "java/lang/Object").Method("<init>.()V", noArguments);
         Class("androidx/activity/ComponentActivity", "android/app/Activity", c => new JavaRecord(c, ["registry"]))
             .Method("<init>.()V", (self, _) => ((JavaRecord)self!)["registry"] = Vm.New("androidx/activity/result/ActivityResultRegistry", "()V"))
             .Method("getActivityResultRegistry.()Landroidx/activity/result/ActivityResultRegistry;", (self, _) => ((JavaRecord)self!)["registry"]);
