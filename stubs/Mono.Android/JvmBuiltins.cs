@@ -255,10 +255,9 @@ internal static class Builtins
 
         Class("android/os/Bundle", "java/lang/Object");
 
-        JavaMethod noArguments = (_, _) => null;
-        Class("android/content/Context", "java/lang/Object").Method("<init>.()V", noArguments);
-        Class("android/app/Activity", "android/content/Context").Method("<init>.()V", noArguments);
-        Class("androidx/activity/result/ActivityResultRegistry", "java/lang/Object").Method("<init>.()V", noArguments);
+        Class("android/content/Context", "java/lang/Object");
+        Class("android/app/Activity", "android/content/Context");
+        Class("androidx/activity/result/ActivityResultRegistry", "java/lang/Object").Method("<init>.()V", (_, _) => null);
         Class("androidx/activity/ComponentActivity", "android/app/Activity", c => new JavaRecord(c, ["registry"]))
             .Method("<init>.()V", (self, _) => ((JavaRecord)self!)["registry"] = Vm.New("androidx/activity/result/ActivityResultRegistry", "()V"))
             .Method("getActivityResultRegistry.()Landroidx/activity/result/ActivityResultRegistry;", (self, _) => ((JavaRecord)self!)["registry"]);
