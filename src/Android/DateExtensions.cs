@@ -49,7 +49,7 @@ internal static class DateExtensions
         // ticks.
         return
             DateTimeOffset.FromUnixTimeSeconds(unixSeconds)
-                          .AddTicks(date.Nano / 100);
+                          .AddTicks(date.Nano / TimeSpan.NanosecondsPerTick);
     }
 
     public static DateTime ToDateTime(this Java.Time.Instant date)
@@ -68,7 +68,7 @@ internal static class DateExtensions
             remainderTicks += TimeSpan.TicksPerSecond;
         }
 
-        return Java.Time.Instant.OfEpochSecond(unixSeconds, remainderTicks * 100L);
+        return Java.Time.Instant.OfEpochSecond(unixSeconds, remainderTicks * TimeSpan.NanosecondsPerTick);
     }
 
     public static Java.Time.Instant ToJavaInstant(this DateTime @this)
