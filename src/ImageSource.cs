@@ -90,9 +90,7 @@ public class ImageSource : StreamImageSource
         // download are swallowed.
         cancellationToken.ThrowIfCancellationRequested();
 
-        Stream? stream = await this.DownloadStreamAsync(uri, cancellationToken).ConfigureAwait(false);
-
-        return stream;
+        return await this.DownloadStreamAsync(uri, cancellationToken).ConfigureAwait(false);
     }
 
     private async Task<Stream?> DownloadStreamAsync(Uri? uri, CancellationToken cancellationToken)

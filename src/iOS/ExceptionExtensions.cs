@@ -49,32 +49,32 @@ namespace EvvoRix.iOS
                 // The native code is a native-sized integer that is narrowed to int and cast to
                 // Error without a range check, so an unlisted code such as 9999 still becomes an
                 // Error value and lands in the default branch.
-                Error errorCopy = (Error)(int)error.Code;
+                Error code = (Error)(int)error.Code;
 
-                switch (errorCopy)
+                switch (code)
                 {
-                    case Error.InvalidViewContext: return new InvalidViewContextException(errorCopy, message, additionalInfo);
-                    case Error.UserConsentRequired: return new UserConsentRequiredException(errorCopy, message, additionalInfo);
+                    case Error.InvalidViewContext: return new InvalidViewContextException(code, message, additionalInfo);
+                    case Error.UserConsentRequired: return new UserConsentRequiredException(code, message, additionalInfo);
 
-                    case Error.SDKVersionNotSupported: return new SDKVersionNotSupportedException(errorCopy, message, additionalInfo);
-                    case Error.SystemMaintenance: return new SystemMaintenanceException(errorCopy, message, additionalInfo);
-                    case Error.NetworkRequestFailed: return new NetworkRequestFailedException(errorCopy, message, additionalInfo);
-                    case Error.OperationCanceled: return new OperationCanceledException(errorCopy, message, additionalInfo);
-                    case Error.InvalidArgument: return new InvalidArgumentException(errorCopy, message, (IDictionary<string, object>)additionalInfo);
-                    case Error.ServiceFetchingFailed: return new ServiceFetchingFailedException(errorCopy, message, additionalInfo);
-                    case Error.ServiceLinkingFailed: return new ServiceLinkingFailedException(errorCopy, message, additionalInfo);
-                    case Error.ServiceUnsupported: return new ServiceUnsupportedException(errorCopy, message, additionalInfo);
-                    case Error.ServiceTemporarilyUnavailable: return new ServiceTemporarilyUnavailableException(errorCopy, message, additionalInfo);
-                    case Error.ServiceLoginFailed: return new ServiceLoginFailedException(errorCopy, message, additionalInfo);
-                    case Error.ServiceProfileNotFound: return new ServiceProfileNotFoundException(errorCopy, message, additionalInfo);
-                    case Error.ServiceProfilePinMismatch: return new ServiceProfilePinMismatchException(errorCopy, message, additionalInfo);
-                    case Error.ServiceContentNotFound: return new ServiceContentNotFoundException(errorCopy, message, additionalInfo);
+                    case Error.SDKVersionNotSupported: return new SDKVersionNotSupportedException(code, message, additionalInfo);
+                    case Error.SystemMaintenance: return new SystemMaintenanceException(code, message, additionalInfo);
+                    case Error.NetworkRequestFailed: return new NetworkRequestFailedException(code, message, additionalInfo);
+                    case Error.OperationCanceled: return new OperationCanceledException(code, message, additionalInfo);
+                    case Error.InvalidArgument: return new InvalidArgumentException(code, message, additionalInfo);
+                    case Error.ServiceFetchingFailed: return new ServiceFetchingFailedException(code, message, additionalInfo);
+                    case Error.ServiceLinkingFailed: return new ServiceLinkingFailedException(code, message, additionalInfo);
+                    case Error.ServiceUnsupported: return new ServiceUnsupportedException(code, message, additionalInfo);
+                    case Error.ServiceTemporarilyUnavailable: return new ServiceTemporarilyUnavailableException(code, message, additionalInfo);
+                    case Error.ServiceLoginFailed: return new ServiceLoginFailedException(code, message, additionalInfo);
+                    case Error.ServiceProfileNotFound: return new ServiceProfileNotFoundException(code, message, additionalInfo);
+                    case Error.ServiceProfilePinMismatch: return new ServiceProfilePinMismatchException(code, message, additionalInfo);
+                    case Error.ServiceContentNotFound: return new ServiceContentNotFoundException(code, message, additionalInfo);
 
                     // Unknown and every code without its own case share UnknownException, which
-                    // still receives the original code through errorCopy.
+                    // still receives the original code.
                     case Error.Unknown:
                     default:
-                        return new UnknownException(errorCopy, message, additionalInfo);
+                        return new UnknownException(code, message, additionalInfo);
                 }
             }
 

@@ -15,7 +15,7 @@ namespace EvvoRix.iOS
         /// <param name="logLevel"></param>
         public static YCSLogLevel Convert(LogLevel logLevel)
         {
-            return (YCSLogLevel)(long)logLevel;
+            return (YCSLogLevel)logLevel;
         }
 
         /// <summary>
@@ -24,10 +24,9 @@ namespace EvvoRix.iOS
         /// <param name="logLevel"></param>
         public static LogLevel Convert(YCSLogLevel logLevel)
         {
-            // The native value is a long that is narrowed to int before the cast, and neither
-            // direction checks the range, so an unmatched number passes through as an undefined
-            // member.
-            return (LogLevel)(int)(long)logLevel;
+            // The cast narrows the native long to int, and neither direction checks the range, so
+            // an unmatched number passes through as an undefined member.
+            return (LogLevel)logLevel;
         }
     }
 }
