@@ -8,7 +8,7 @@ using AndroidOptions = EvvoRix.Android.ConnectOptions;
 
 namespace EvvoRix.Tests;
 
-/// <summary>Job 15 and the conversions that Connect makes between its records and the binding's.</summary>
+/// <summary>The binding's own records, and the conversions that Connect makes between its records and the binding's.</summary>
 public class BindingTests
 {
     private static readonly DateTime AirDate = new(2024, 3, 1, 20, 15, 30, 123, DateTimeKind.Utc);

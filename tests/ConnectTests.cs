@@ -5,7 +5,7 @@ using Xunit;
 
 namespace EvvoRix.Tests;
 
-/// <summary>Jobs 2 to 10 and 12 to 14, through Connect as an app calls it, against the SDK stand-in.</summary>
+/// <summary>Connect as an app calls it, against the SDK stand-in.</summary>
 public class ConnectTests
 {
     private static readonly StreamingService Unknown = new("no-such-service", "None", "", "", "", true, null);

@@ -10,7 +10,7 @@ using MsLogLevel = Microsoft.Extensions.Logging.LogLevel;
 
 namespace EvvoRix.Tests;
 
-/// <summary>Jobs 1 and 11 as a MAUI app uses them: UseDorlevikConnect and ImageSource.</summary>
+/// <summary>UseDorlevikConnect and ImageSource as a MAUI app uses them.</summary>
 public class MauiTests
 {
     static MauiTests() => DispatcherProvider.SetCurrent(new InlineDispatcher());
